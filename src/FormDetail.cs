@@ -630,6 +630,7 @@ namespace TimeManager
             
 
             tabControl1.SelectedIndex = 0;
+            tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);     // Mono raises no SelectedIndexChanged for the first tab
             if (Globals.ID_File == -1)
             {
                 Dataset.MoveLast();

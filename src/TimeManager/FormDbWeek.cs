@@ -5,7 +5,6 @@ using Sense.Forms;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using Sense.Mobile.HandHeld;
 
 namespace TimeManager
 {

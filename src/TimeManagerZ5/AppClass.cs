@@ -106,7 +106,7 @@ namespace TimeManager
             
             Globals.theApp = this;			// Referenz für globale Variable
 
-            Globals.APPLICATION_DIRECTORY_NAME = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            Globals.APPLICATION_DIRECTORY_NAME = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             
             formProgress = new FormProgress();
             formProgress.SetLabelsText("MobileForst", "Zeiterfassung \n\rwird gestartet...");
@@ -1362,7 +1362,7 @@ namespace TimeManager
         }
         public void WriteToLogFile(string text, Exception ex)
         {
-            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                     
             path = path + "\\Log.txt";
             FileInfo fInfo;

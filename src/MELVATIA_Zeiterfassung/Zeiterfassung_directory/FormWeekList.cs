@@ -1,6 +1,4 @@
 using System;
-using Sense.Data.ADOEx;
-using System.Data.SqlServerCe;
 
 namespace TimeManager
 {

@@ -293,7 +293,7 @@ namespace TimeManager
 			tbBatterievers.SmallChange = 1;
 			tbBatterievers.LargeChange = 4;
 
-			ActKeyboard = Sense.Forms.Keyboards.keyb_navigation;
+			ActKeyboard = Keyboards.keyb_navigation;
 
 		}
 

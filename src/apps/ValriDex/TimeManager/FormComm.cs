@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OpenNETCF.WindowsCE.Forms;
-using OpenNETCF.WindowsCE.Input;
 
 using Sense.Forms;
 using Sense.Classes;

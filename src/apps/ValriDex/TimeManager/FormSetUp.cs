@@ -4,7 +4,6 @@ using Microsoft.Win32;
 
 using Sense.Classes;
 using Sense.Forms;
-using Sense.GuiElements.Keys.Sense;
 
 namespace TimeManager
 {
