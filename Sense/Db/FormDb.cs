@@ -18,7 +18,7 @@ namespace Sense.Db
 			Page = 1;
 		}
 
-		/// <summary>Every TextBoxDb and its label is visible exactly when its page is the current one.</summary>
+		/// <summary>Every TextBoxDb and its label is shown exactly when its page is the current one.</summary>
 		public void ShowPage()
 		{
 			foreach (Control c in Controls)
@@ -27,7 +27,7 @@ namespace Sense.Db
 				if (tb == null || tb.DbField == null)
 					continue;
 				bool visible = (tb.Page & Page) != 0;
-				tb.Visible = visible;
+				tb.ShowOnPage(visible);
 				if (tb.Label != null)
 					tb.Label.Visible = visible;
 			}

@@ -10,6 +10,7 @@ namespace Sense.Db
 	public class TextBoxDb : TextBox
 	{
 		private bool showing;
+		private int? offPageLeft;
 		internal bool Entered;		// a value was typed since the box got focus
 
 		public Control AfterInputField { get; set; }
@@ -47,16 +48,22 @@ namespace Sense.Db
 			ShowField();
 		}
 
-		/// <summary>Focus, after switching its form to the box's page.</summary>
-		public new bool Focus()
+		/// <summary>
+		/// Off its page the box is moved out of sight but stays focusable (on the handheld a hidden box took
+		/// the focus too): a box that gets the focus switches its form to its page.
+		/// </summary>
+		internal void ShowOnPage(bool onPage)
 		{
-			FormDb form = FindForm() as FormDb;
-			if (form != null && Page != 0 && (Page & form.Page) == 0)
+			if (onPage && offPageLeft.HasValue)
 			{
-				form.Page = Page;
-				form.ShowPage();
+				Left = offPageLeft.Value;
+				offPageLeft = null;
 			}
-			return base.Focus();
+			else if (!onPage && !offPageLeft.HasValue)
+			{
+				offPageLeft = Left;
+				Left = -10000;
+			}
 		}
 
 		internal void ShowField()
@@ -64,6 +71,8 @@ namespace Sense.Db
 			showing = true;
 			Text = DbField.ToText();
 			showing = false;
+			if (Focused)
+				SelectAll();
 		}
 
 		protected override void OnTextChanged(EventArgs e)

@@ -141,7 +141,7 @@ namespace TimeManager.Tests
 			Assert.Equal("Zeitlohn", Find<Label>(f, "tbZ04_2").Text);
 			Assert.Equal("Std", Find<Label>(f, "tbL02_2").Text);
 			Assert.True(Find<TextBoxDb>(f, "tbZ02").Enabled);
-			Assert.False(Find<TextBoxDb>(f, "tbZ03").Visible);
+			Assert.False(Find<Label>(f, "lbMaschine").Visible);
 			Assert.Equal("401", Find<TextBoxDb>(f, "tbZ08").Text);
 			Assert.Equal(new[] { "Lohn" }, Find<TextBoxDb>(f, "tbZ08").Keyboard.text_array);		// MTM preset Lohnart 101 -> Kostenart 31
 			Assert.Equal(new[] { "Müller", "Schmidt" }, Find<TextBoxDb>(f, "tbZ02").Keyboard.text_array);	// the order's workers
