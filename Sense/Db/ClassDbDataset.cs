@@ -123,36 +123,28 @@ namespace Sense.Db
 		/// <summary>Writes the buffer: at Eof as a new row, which becomes the current row; else into the current row.</summary>
 		internal void Save()
 		{
-			StringBuilder sql = new StringBuilder();
-			long id;
+			bool insert = Eof;
+			StringBuilder sql = new StringBuilder(insert ? "insert into " + TableName + " (" : "update " + TableName + " set ");
+			StringBuilder values = new StringBuilder();
 			using (SqliteCommand cmd = Command(""))
 			{
-				if (Eof)
+				for (int i = 0; i < Fields.Length; i++)
 				{
-					StringBuilder values = new StringBuilder();
-					sql.Append("insert into ").Append(TableName).Append(" (");
-					for (int i = 0; i < Fields.Length; i++)
-					{
-						sql.Append(i > 0 ? ", " : "").Append(Fields[i].Name);
-						values.Append(i > 0 ? ", " : "").Append("@p").Append(i);
-						cmd.Parameters.AddWithValue("@p" + i, Fields[i].DbValue);
-					}
-					sql.Append(") values (").Append(values).Append(")");
+					string separator = i > 0 ? ", " : "";
+					sql.Append(separator).Append(Fields[i].Name);
+					if (insert)
+						values.Append(separator).Append("@p").Append(i);
+					else
+						sql.Append(" = @p").Append(i);
+					cmd.Parameters.AddWithValue("@p" + i, Fields[i].DbValue);
 				}
-				else
-				{
-					sql.Append("update ").Append(TableName).Append(" set ");
-					for (int i = 0; i < Fields.Length; i++)
-					{
-						sql.Append(i > 0 ? ", " : "").Append(Fields[i].Name).Append(" = @p").Append(i);
-						cmd.Parameters.AddWithValue("@p" + i, Fields[i].DbValue);
-					}
-					sql.Append(" where identity_id = ").Append(Identity.Value);
-				}
+				sql.Append(insert ? ") values (" + values + ")" : " where identity_id = " + Identity.Value);
 				cmd.CommandText = sql.ToString();
 				cmd.ExecuteNonQuery();
 			}
-			if (Eof)
+
+			long id;
+			if (insert)
 			{
 				using (SqliteCommand cmd = Command("select last_insert_rowid()"))
 					id = Convert.ToInt64(cmd.ExecuteScalar());
