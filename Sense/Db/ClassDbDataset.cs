@@ -111,7 +111,12 @@ namespace Sense.Db
 		internal void ReadBuffer()
 		{
 			foreach (ClassDbField f in Fields)
-				f.DbValue = Eof ? null : Load(f.Name).DbValue;
+			{
+				object value = null;
+				if (!Eof)
+					rows[pos].TryGetValue(f.Name, out value);
+				f.DbValue = value;
+			}
 		}
 
 		internal void ClearBuffer()
