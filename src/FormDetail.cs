@@ -550,7 +550,7 @@ namespace TimeManager
                                 if (!tbL03.Enabled)
                                     tbL03.Text = "";
 
-                                tbZ04.Tag = tatigkeit.uID;
+                                tbZ07.Tag = tatigkeit.uID;
 
                                 tbZ14_2.Text = Globals.theApp.GetBookText_(tatigkeit.uZ15, Globals.theApp.listEinheit);
                                 tbZ07_2.Text = tatigkeit.sName;

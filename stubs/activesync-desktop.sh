@@ -2,7 +2,8 @@
 # Stands in for the ActiveSync desktop (the program on the office PC) in the file handshake
 # of AppClass.WinSend and WinRec in \Export and \Import. One transfer per call:
 #   activesync-desktop.sh send DIR      fetch \Export\Export.dat into DIR
-#   activesync-desktop.sh receive FILE  hand FILE to the handheld as \Import\Stammdaten.dat
+#   activesync-desktop.sh receive FILE... hand the files to the handheld as \Import\Stammdaten.dat,
+#                                       Stammdaten1.dat, ...
 # The device root is $ROOT, default /. Each wait gives up after $WAIT seconds (default 120).
 
 ROOT="${ROOT:-/}"
@@ -37,19 +38,25 @@ send)
     echo "activesync-desktop: Export.dat received into $DIR"
     ;;
 receive)
-    FILE="$2"
-    [ -f "$FILE" ] || { echo "activesync-desktop: no file: $FILE" >&2; exit 2; }
+    shift
+    for FILE in "$@"; do
+        [ -f "$FILE" ] || { echo "activesync-desktop: no file: $FILE" >&2; exit 2; }
+    done
     wait_for test -f "$IMPORT/import.tmp"
     # take the request: WinRec leaves import.tmp behind after a transfer
     rm -f "$IMPORT/import.tmp"
     touch "$IMPORT/start.tmp"
-    # a new writable file: WinRec only takes a .dat whose attributes are Normal
-    cat "$FILE" > "$IMPORT/Stammdaten.dat" || exit 1
+    # new writable files: WinRec only takes a .dat that is a plain file
+    n=""
+    for FILE in "$@"; do
+        cat "$FILE" > "$IMPORT/Stammdaten$n.dat" || exit 1
+        echo "activesync-desktop: $FILE sent as $IMPORT/Stammdaten$n.dat"
+        n=$((n + 1))
+    done
     touch "$IMPORT/end.tmp"
-    echo "activesync-desktop: $FILE sent as $IMPORT/Stammdaten.dat"
     ;;
 *)
-    echo "usage: $0 send DIR | receive FILE" >&2
+    echo "usage: $0 send DIR | receive FILE..." >&2
     exit 2
     ;;
 esac

@@ -1249,9 +1249,10 @@ namespace TimeManager
 					foreach(FileInfo fi in dir.GetFiles("*.dat"))
 					{
 
-						if (fi.Attributes == FileAttributes.Normal)
+						if ((fi.Attributes & ~(FileAttributes.Normal | FileAttributes.Archive)) == 0)
 						{
 							fi.MoveTo("\\Import\\ZeiterfassungExport.csv");
+							break;
 						}
 					}
 

@@ -148,6 +148,9 @@ namespace TimeManager.Tests
 			Pick(f, "tbZ02", 1);
 			Assert.Equal("102", Find<TextBoxDb>(f, "tbZ02").Text);
 			Assert.Equal("Schmidt", Find<Label>(f, "tbZ03_2").Text);
+			Pick(f, "tbZ07", 0);
+			Assert.Equal("Holzernte", Find<Label>(f, "tbZ07_2").Text);
+			Assert.Equal("402", Find<TextBoxDb>(f, "tbZ08").Text);		// MTM preset Tätigkeit 111 -> Kostenart 32
 
 			Press(f, "btEnter");
 			Assert.Equal("Feld nicht eingegeben.", app.Messages.Last());
@@ -218,6 +221,14 @@ namespace TimeManager.Tests
 			Assert.Equal("Stammdaten geladen.", app.Messages.Last());
 			Assert.Contains(app.listArbeiter, b => b.sName == "Neumann");
 			Assert.Contains("Neumann", File.ReadAllText(MasterDataFile, Encoding.GetEncoding(1252)));
+
+			using (var desktop = Desktop("receive " + file + " " + file))		// two data files arrive: the first is taken
+			{
+				Press(app.formMain, "btStammdaten");
+				Assert.True(desktop.WaitForExit(30000));
+			}
+			Assert.Equal("Stammdaten geladen.", app.Messages.Last());
+			Assert.Contains(app.listArbeiter, b => b.sName == "Neumann");
 		}
 
 		[Fact]

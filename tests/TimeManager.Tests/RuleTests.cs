@@ -122,8 +122,7 @@ namespace TimeManager.Tests
 			Assert.Equal(6, app.listArbeiter.Count);
 			Assert.Equal(new[] { "Z02:1", "Z02:2" }, app.listAuftrag[0].List.Select(l => l.sDS + ":" + l.uID));
 			Assert.Empty(app.listAuftrag[1].List);
-			MTM_Presets preset = Assert.Single(app.listMTM_Presets);
-			Assert.Equal("Z04 Z08 101 31", preset.sKey1 + " " + preset.sKey2 + " " + preset.uID1 + " " + preset.uID2);
+			Assert.Equal(new[] { "Z04 Z08 101 31", "Z07 Z08 111 32" }, app.listMTM_Presets.Select(p => p.sKey1 + " " + p.sKey2 + " " + p.uID1 + " " + p.uID2));
 			Assert.Equal(1, app.listLohnart[1].uZ03);
 			Assert.Equal(92, app.listLohnart[1].uZ15);
 		}

@@ -44,7 +44,7 @@ namespace TimeManager.Tests
 			"Z03;11;201;Harvester\nZ08;31;401;Lohn\nZ08;32;402;Maschinenkosten\nZ13;81;Abt. 12\nZ15;91;Std\nZ15;92;MStd\n" +
 			"Z04;101;10;Zeitlohn;91;31;0\nZ04;102;20;Maschine;92;32;1\n" +
 			"Z07;111;1;Holzernte;91;1;0;21\n" +
-			"MTM;Z04;Z08;101;31\n" +
+			"MTM;Z04;Z08;101;31\nMTM;Z07;Z08;111;32\n" +
 			"Z01;121;5001;Durchforstung\nZ02;1\nZ02;2\n" +
 			"Z01;122;5002;Pflanzung\n";
 
