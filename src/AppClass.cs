@@ -93,13 +93,13 @@ namespace TimeManager
                 else
                 {
                     Format = 0;
-                    FormFactor = (double) (2);
+                    FormFactor = 2;
                 }
             }
             else
             {
                 Format = 0;
-                FormFactor = (double) (2);
+                FormFactor = 2;
             }
             
             base.InitApp();
@@ -419,14 +419,14 @@ namespace TimeManager
             DayOfWeek firstDayOfWeek = DayOfWeek.Monday;
 
             int iYear = date.Year;
-            if (cal.GetWeekOfYear(date, calWeekRule, firstDayOfWeek) >= (int)52)
+            if (cal.GetWeekOfYear(date, calWeekRule, firstDayOfWeek) >= 52)
             {
-                if (date.Month == (int)1)
+                if (date.Month == 1)
                 {
                     iYear = iYear - 1;
                 }
             }
-            return (iYear * (int)100 + cal.GetWeekOfYear(date, calWeekRule, firstDayOfWeek));
+            return (iYear * 100 + cal.GetWeekOfYear(date, calWeekRule, firstDayOfWeek));
         }
 
 		public bool ReadBooks()
@@ -943,7 +943,7 @@ namespace TimeManager
         }
         public void SetKeyboardValues(Collection<BookEx> list, Collection<keyboardValue> sublist, string[] texts, string[] values, TextBoxDb control, Control tbDesc)
         {
-            if (sublist.Count == (int)1)
+            if (sublist.Count == 1)
             {
                 string sNumber = string.Empty;
                 if (sublist[0].ds != "Z01" && sublist[0].ds != "Z04" && sublist[0].ds != "Z07")
@@ -1093,13 +1093,13 @@ namespace TimeManager
         }
         public DialogResult ShowMessageOk_withBeep(string text)
         {
-            Externals.MessageBeep((long)0x00000040); // Problemmeldung (Caution-Beep)
+            Externals.MessageBeep(0x00000040); // Problemmeldung (Caution-Beep)
             return (base.ShowMessageOk(text));
         }
 	
         public bool WinSend()
         {
-            if (Globals.g_iDueMode == (int)1)
+            if (Globals.g_iDueMode == 1)
             {
 	            // Txt-Datei erzeugen die ActiveSync bedient!
 	            Globals.theApp.formProgress.SetLabelsText("ActiveSync", "Warten auf Computeranfrage");
@@ -1170,16 +1170,15 @@ namespace TimeManager
 	            Globals.theApp.ShowMessageOk("Fehler bei der Übertragung!");
 				return(false);
             }
-            else if (Globals.g_iDueMode == (int)2) // FTP
+            else if (Globals.g_iDueMode == 2) // FTP
             {
                 return (TransferFtp());
             }
-            else if (Globals.g_iDueMode == (int)3) // EMAIL
+            else if (Globals.g_iDueMode == 3) // EMAIL
             {
-                bool bret = TransferEmail();
-                return (bret);
+                return (TransferEmail());
             }
-            else if (Globals.g_iDueMode == (int)4) // DATEI
+            else if (Globals.g_iDueMode == 4) // DATEI
             {
                 return (TransferDatei());
             }

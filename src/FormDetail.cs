@@ -648,7 +648,7 @@ namespace TimeManager
                 dsTemp.MoveFirst();
                 if (!dsTemp.Eof)
                 {
-                    if ((long?)dsTemp.Load("id_file").lVal != null)
+                    if (dsTemp.Load("id_file").lVal != null)
                         id = (long)(dsTemp.Load("id_file").lVal) + 1;
                 }
 
@@ -788,8 +788,7 @@ namespace TimeManager
 
 
 
-            Guid guid = Guid.NewGuid();
-            Dataset.Field("GUID").strVal = guid.ToString("N");  
+            Dataset.Field("GUID").strVal = Guid.NewGuid().ToString("N");
 
             Dataset.Field("Einheit").strVal = tbL02_2.Text;
 
@@ -804,8 +803,7 @@ namespace TimeManager
             Globals.ID_File = -1;
             while (!Dataset.Eof)
             {
-                long? x = Dataset.Load("Week").lVal;
-                if (x.Value == Globals.theApp.formWeekList.getWeek())
+                if (Dataset.Load("Week").lVal.Value == Globals.theApp.formWeekList.getWeek())
                 {
                     Globals.ID_File = (long)Dataset.Identity;
                     Read();

@@ -147,7 +147,7 @@ namespace TimeManager
         {
             base.InitDialog();
 
-            Globals.theApp.SetFontControls((Controls));
+            Globals.theApp.SetFontControls(Controls);
             lbCaptionGeratenummer.Visible = uEinstellungen == 1;
             tbLizenze.Enabled = uEinstellungen == 1;
             lbCaptionLizenzstatus.Visible = uEinstellungen == 1;
@@ -311,7 +311,7 @@ namespace TimeManager
                 foreach (Control c in Globals.theApp.formLizenz.Controls)
                     if (c.Focused)
                     {
-                        focusedControl = (Control)c;
+                        focusedControl = c;
                         break;
                     }
             }

@@ -130,8 +130,7 @@ namespace TimeManager
 					Globals.theApp.dsManagment.MoveFirst();
 					while(Globals.theApp.dsManagment.Eof == false)
 					{
-						long? week = Globals.theApp.dsManagment.Load("Week").lVal;
-						if(week.Value == long.Parse(tbWeek.Text))
+						if(Globals.theApp.dsManagment.Load("Week").lVal.Value == long.Parse(tbWeek.Text))
 						{
 							sMsg = string.Format(Globals.theApp.GetString("WeekAlreadyExists"), tbWeek.Text);
 							Globals.theApp.ShowMessageOk(sMsg);
