@@ -138,14 +138,14 @@ namespace TimeManager
             formComm		= new FormComm();
             
 
-            if (Directory.Exists("\\Export") == false)
+            if (Directory.Exists(Globals.WINSEND_DIRECTORY_NAME) == false)
             {
-                Directory.CreateDirectory("\\Export");
+                Directory.CreateDirectory(Globals.WINSEND_DIRECTORY_NAME);
             }
 
-            if (Directory.Exists("\\Import") == false)
+            if (Directory.Exists(Globals.WINREC_DIRECTORY_NAME) == false)
             {
-                Directory.CreateDirectory("\\Import");
+                Directory.CreateDirectory(Globals.WINREC_DIRECTORY_NAME);
             }
 
             // Initialisieren
@@ -456,7 +456,7 @@ namespace TimeManager
 			dsStammdaten.DeleteTable();
 			dsStammdaten.Reset(null);
 
-            string f = Globals.APPLICATION_DIRECTORY_NAME + "\\ZeiterfassungExport.csv";
+            string f = Globals.APPLICATION_DIRECTORY_NAME + "\\" + Globals.STAMMDATEN_NAME;
 
             if(File.Exists(f) == false)
 			{
@@ -464,7 +464,7 @@ namespace TimeManager
                 return (bret);
 			}
 
-            using (System.IO.StreamReader sr = new System.IO.StreamReader(f, Encoding.GetEncoding(1252)))
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(f, Globals.codePage1252))
 			{
 				Globals.bStammdatenExist = true;
 
@@ -1158,14 +1158,14 @@ namespace TimeManager
 
 	                if (i < (timeoutWinSend_1 + timeoutWinSend_2))
 	                {
-	                    Globals.theApp.DeleteAllFiles("\\Export");
+	                    Globals.theApp.DeleteAllFiles(Globals.WINSEND_DIRECTORY_NAME);
                         Globals.theApp.formProgress.ShowWindow_Extra(false);
 						return(true);
 	                }
 
 	            }
 
-	            Globals.theApp.DeleteAllFiles("\\Export");
+	            Globals.theApp.DeleteAllFiles(Globals.WINSEND_DIRECTORY_NAME);
                 Globals.theApp.formProgress.ShowWindow_Extra(false);
 	            Globals.theApp.ShowMessageOk("Fehler bei der Übertragung!");
 				return(false);
@@ -1191,7 +1191,7 @@ namespace TimeManager
 			// Txt-Datei erzeugen die ActiveSync bedient!
 			Globals.theApp.formProgress.SetLabelsText("ActiveSync", "Warten auf Datenempfang");
 			Globals.theApp.formProgress.ShowWindow_Extra(true);
-			Globals.theApp.DeleteAllFiles("\\Import");
+			Globals.theApp.DeleteAllFiles(Globals.WINREC_DIRECTORY_NAME);
 			FileStream import;
 			try
 			{
@@ -1250,7 +1250,7 @@ namespace TimeManager
 
 						if ((fi.Attributes & ~(FileAttributes.Normal | FileAttributes.Archive)) == 0)
 						{
-							fi.MoveTo("\\Import\\ZeiterfassungExport.csv");
+							fi.MoveTo(Globals.WINREC_DIRECTORY_NAME + "\\" + Globals.STAMMDATEN_NAME);
 							break;
 						}
 					}
@@ -1261,7 +1261,7 @@ namespace TimeManager
 
 			}
 
-			Globals.theApp.DeleteAllFiles("\\Import");
+			Globals.theApp.DeleteAllFiles(Globals.WINREC_DIRECTORY_NAME);
             Globals.theApp.formProgress.ShowWindow_Extra(false);
 			Globals.theApp.ShowMessageOk("Fehler bei der Übertragung!");
 			return(false);

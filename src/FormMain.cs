@@ -250,12 +250,12 @@ namespace TimeManager
 
         private bool MakeReport()
         {
-            string sPathandFilename = "\\Export" + "\\" + "Export.dat";
+            string sPathandFilename = Globals.WINSEND_DIRECTORY_NAME + "\\" + "Export.dat";
 
-            Globals.theApp.DeleteAllFiles("\\Export");
+            Globals.theApp.DeleteAllFiles(Globals.WINSEND_DIRECTORY_NAME);
 
             FileStream fsEXPDatei = new FileStream(sPathandFilename, FileMode.CreateNew, FileAccess.Write, FileShare.None);
-            StreamWriter srEXPDatei = new StreamWriter(fsEXPDatei, System.Text.Encoding.GetEncoding(1252));
+            StreamWriter srEXPDatei = new StreamWriter(fsEXPDatei, Globals.codePage1252);
 
             if (Globals.g_iDueMode == 3)
             {
@@ -354,14 +354,14 @@ namespace TimeManager
                 {
                     // Importdatei ins Programmverzeichnis verschieben
                     DirectoryInfo di = new DirectoryInfo("Import\\");
-                    foreach (FileInfo fi in di.GetFiles("ZeiterfassungExport.csv"))
+                    foreach (FileInfo fi in di.GetFiles(Globals.STAMMDATEN_NAME))
                     {
                         DirectoryInfo diPE = new DirectoryInfo(Globals.APPLICATION_DIRECTORY_NAME + "\\");
-                        foreach (FileInfo fiPE in diPE.GetFiles("ZeiterfassungExport.csv"))
+                        foreach (FileInfo fiPE in diPE.GetFiles(Globals.STAMMDATEN_NAME))
                         {
                             fiPE.Delete();
                         }
-                        fi.MoveTo(Globals.APPLICATION_DIRECTORY_NAME + "\\" + "ZeiterfassungExport.csv");
+                        fi.MoveTo(Globals.APPLICATION_DIRECTORY_NAME + "\\" + Globals.STAMMDATEN_NAME);
                     }
                 }
             }
@@ -431,7 +431,7 @@ namespace TimeManager
                 Recipient recipient = new Recipient((String)Registry.GetValue("HKEY_CURRENT_USER\\Software\\SENSE\\Zeiterfassung\\EMAIL", "Address", ""));
                 message.To.Add(recipient);
 
-                String sPathandFilename = "\\Export" + "\\" + "Export.dat";
+                String sPathandFilename = Globals.WINSEND_DIRECTORY_NAME + "\\" + "Export.dat";
                 Attachment attachment = new Attachment(sPathandFilename);
                 message.Attachments.Add(attachment);
 
@@ -469,14 +469,14 @@ namespace TimeManager
                                     for (int k = 0; k < attachments.Length; k++)
                                     {
                                         IStreamWrapper.IStream st = attachments[k].OpenAttachmentNative(false);
-                                        if (attachments[k].FileName.ToUpper() == "ZeiterfassungExport.csv".ToUpper())
+                                        if (attachments[k].FileName.ToUpper() == Globals.STAMMDATEN_NAME.ToUpper())
                                         {
                                             byte[] bBytesBuffer = new byte[attachments[k].Size];
                                             System.IntPtr ptr = System.IntPtr.Zero;
                                             st.Read(bBytesBuffer, attachments[k].Size, ptr);
 
                                             // Datei überschreiben
-                                            string sCSVDatei = Globals.APPLICATION_DIRECTORY_NAME + "\\" + "ZeiterfassungExport.csv";
+                                            string sCSVDatei = Globals.APPLICATION_DIRECTORY_NAME + "\\" + Globals.STAMMDATEN_NAME;
                                             File.Delete(sCSVDatei);
 
                                             // write bytes to new file

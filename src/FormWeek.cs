@@ -183,12 +183,12 @@ namespace TimeManager
 		}
 		private void tbMonth_KeyDown(object sender, KeyEventArgs e)
 		{
-			if(e.KeyValue == 134)
+			if(e.KeyCode == Keys.F23)
 				btEnter_Click(sender, null);
 		}
 		private void tbYear_KeyDown(object sender, KeyEventArgs e)
 		{
-			if(e.KeyValue == 134)
+			if(e.KeyCode == Keys.F23)
 				btEnter_Click(sender, null);
 		}
 		#endregion
