@@ -444,8 +444,8 @@ namespace TimeManager
             String sResult = "E-Mail Konto nicht verfügbar!"; 
             try
             {
-                MAPI somemapi = new MAPI();
-                IMAPIMsgStore[] msgStores = somemapi.MessageStores;
+                MAPI mapi = new MAPI();
+                IMAPIMsgStore[] msgStores = mapi.MessageStores;
                 for (int i = 0; i < msgStores.Length; i++)
                 {
                     if (msgStores[i].DisplayName.ToUpper() == ((String)Registry.GetValue("HKEY_CURRENT_USER\\Software\\SENSE\\Zeiterfassung\\EMAIL", "Konto", "ActiveSync")).ToUpper())
@@ -454,12 +454,12 @@ namespace TimeManager
                         // Get the root ReceiveFolder for the IMAPMsgStore
                         IMAPIFolderID recFolderInbox = msgStores[i].ReceiveFolder;
                         // Open the folder and all associated messages
-                        IMAPIFolder folderme = recFolderInbox.OpenFolder();
+                        IMAPIFolder folderInbox = recFolderInbox.OpenFolder();
 
-                        IMAPIMessage[] messagesme = folderme.GetNextMessages(folderme.NumSubItems);
-                        for (int j = 0; j < messagesme.Length; j++)
+                        IMAPIMessage[] messages = folderInbox.GetNextMessages(folderInbox.NumSubItems);
+                        for (int j = 0; j < messages.Length; j++)
                         {
-                            IMAPIMessage message = messagesme[j];
+                            IMAPIMessage message = messages[j];
                             if (message.Subject.ToUpper() == ((String)Registry.GetValue("HKEY_CURRENT_USER\\Software\\SENSE\\Zeiterfassung\\EMAIL", "ReceivedSubject", "")).ToUpper())
                             {
                                 try
@@ -483,7 +483,7 @@ namespace TimeManager
                                             FileStream fsFile = new FileStream(sCSVDatei, FileMode.Create);
                                             fsFile.Write(bBytesBuffer, 0, attachments[k].Size);
                                             fsFile.Close();
-                                            folderme.DeleteMessage(message.MessageID);
+                                            folderInbox.DeleteMessage(message.MessageID);
                                             return true;
                                         }
                                     }

@@ -12,7 +12,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
 	/// <summary>
-	/// One test a job of ../shared/JOBS.md, through the program's own forms and keys.
+	/// One test for each task of the program, through the program's own forms and keys.
 	/// </summary>
 	public class JobTests : AppTest
 	{
