@@ -315,7 +315,7 @@ namespace TimeManager
 
             Inicialize_From_Book();
 
-            tbZ01.SetProperties(Dataset.Field("Auftrag"), 1u, Keyboards.keyb_aufttrag, lbAuftrag, null);
+            tbZ01.SetProperties(Dataset.Field("Auftrag"), 1u, Keyboards.keyb_auftrag, lbAuftrag, null);
             tbZ04.SetProperties(Dataset.Field("Lohnart"), 1u, Keyboards.keyb_lohnart, lbLohnart, tbZ03);
             tbZ02.SetProperties(Dataset.Field("Arbeiter"), 1u, Keyboards.keyb_arbeiter, lbArbeiter, null);
             tbZ03.SetProperties(Dataset.Field("Maschine"), 1u, Keyboards.keyb_maschine, lbMaschine, null);
@@ -979,7 +979,7 @@ namespace TimeManager
                 if (bInitEmpty)
                     InitializeKeyboardEmpty(Globals.sAuftrag, Globals.uAuftrag, tbZ01, "Auftrag");
                 else
-                    Globals.theApp.SetKeyboardValues(Globals.theApp.listAuftrag, Globals.sAuftrag, Globals.uAuftrag, Keyboards.keyb_aufttrag);
+                    Globals.theApp.SetKeyboardValues(Globals.theApp.listAuftrag, Globals.sAuftrag, Globals.uAuftrag, Keyboards.keyb_auftrag);
             }
 
             if (sField.Length == 0 || sField == "tbZ02")

@@ -38,8 +38,8 @@ namespace TimeManager
             this.btFTP_Einstellungen = new Sense.Forms.ButtonKeyb();
             this.btEmail = new Sense.Forms.ButtonKeyb();
             this.btEmail_Einstellungen = new Sense.Forms.ButtonKeyb();
-            this.btDetai = new Sense.Forms.ButtonKeyb();
-            this.btDetai_Einstellungen = new Sense.Forms.ButtonKeyb();
+            this.btDatei = new Sense.Forms.ButtonKeyb();
+            this.btDatei_Einstellungen = new Sense.Forms.ButtonKeyb();
             this.SuspendLayout();
             // 
             // btSystem
@@ -134,23 +134,23 @@ namespace TimeManager
             this.btEmail_Einstellungen.Text = "Einstellungen";
             this.btEmail_Einstellungen.Click += new System.EventHandler(this.btEmail_Einstellungen_Click);
             // 
-            // btDetai
+            // btDatei
             // 
-            this.btDetai.Location = new System.Drawing.Point(10, 166);
-            this.btDetai.Name = "btDetai";
-            this.btDetai.Size = new System.Drawing.Size(72, 20);
-            this.btDetai.TabIndex = 15;
-            this.btDetai.Text = "Detai";
-            this.btDetai.Click += new System.EventHandler(this.btDetai_Click);
+            this.btDatei.Location = new System.Drawing.Point(10, 166);
+            this.btDatei.Name = "btDatei";
+            this.btDatei.Size = new System.Drawing.Size(72, 20);
+            this.btDatei.TabIndex = 15;
+            this.btDatei.Text = "Detai";
+            this.btDatei.Click += new System.EventHandler(this.btDatei_Click);
             // 
-            // btDetai_Einstellungen
+            // btDatei_Einstellungen
             // 
-            this.btDetai_Einstellungen.Location = new System.Drawing.Point(86, 166);
-            this.btDetai_Einstellungen.Name = "btDetai_Einstellungen";
-            this.btDetai_Einstellungen.Size = new System.Drawing.Size(108, 20);
-            this.btDetai_Einstellungen.TabIndex = 16;
-            this.btDetai_Einstellungen.Text = "Einstellungen";
-            this.btDetai_Einstellungen.Click += new System.EventHandler(this.btDetai_Einstellungen_Click);
+            this.btDatei_Einstellungen.Location = new System.Drawing.Point(86, 166);
+            this.btDatei_Einstellungen.Name = "btDatei_Einstellungen";
+            this.btDatei_Einstellungen.Size = new System.Drawing.Size(108, 20);
+            this.btDatei_Einstellungen.TabIndex = 16;
+            this.btDatei_Einstellungen.Text = "Einstellungen";
+            this.btDatei_Einstellungen.Click += new System.EventHandler(this.btDatei_Einstellungen_Click);
             // 
             // FormSetUp
             // 
@@ -158,8 +158,8 @@ namespace TimeManager
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 294);
-            this.Controls.Add(this.btDetai_Einstellungen);
-            this.Controls.Add(this.btDetai);
+            this.Controls.Add(this.btDatei_Einstellungen);
+            this.Controls.Add(this.btDatei);
             this.Controls.Add(this.btEmail_Einstellungen);
             this.Controls.Add(this.btEmail);
             this.Controls.Add(this.btFTP_Einstellungen);
@@ -182,8 +182,8 @@ namespace TimeManager
             this.Controls.SetChildIndex(this.btFTP_Einstellungen, 0);
             this.Controls.SetChildIndex(this.btEmail, 0);
             this.Controls.SetChildIndex(this.btEmail_Einstellungen, 0);
-            this.Controls.SetChildIndex(this.btDetai, 0);
-            this.Controls.SetChildIndex(this.btDetai_Einstellungen, 0);
+            this.Controls.SetChildIndex(this.btDatei, 0);
+            this.Controls.SetChildIndex(this.btDatei_Einstellungen, 0);
             this.ResumeLayout(false);
 
         }
@@ -200,7 +200,7 @@ namespace TimeManager
         private Sense.Forms.ButtonKeyb btFTP_Einstellungen;
         private Sense.Forms.ButtonKeyb btEmail;
         private Sense.Forms.ButtonKeyb btEmail_Einstellungen;
-        private Sense.Forms.ButtonKeyb btDetai;
-        private Sense.Forms.ButtonKeyb btDetai_Einstellungen;
+        private Sense.Forms.ButtonKeyb btDatei;
+        private Sense.Forms.ButtonKeyb btDatei_Einstellungen;
     }
 }

@@ -184,7 +184,7 @@ namespace TimeManager
             Globals.theApp.SwitchToForm(Globals.theApp.formLizenz);
         }
 
-        private void btDetai_Click(object sender, EventArgs e)
+        private void btDatei_Click(object sender, EventArgs e)
         {
             Globals.g_iDueMode = 4;
 
@@ -201,7 +201,7 @@ namespace TimeManager
             SwitchButton(5);
         }
 
-        private void btDetai_Einstellungen_Click(object sender, EventArgs e)
+        private void btDatei_Einstellungen_Click(object sender, EventArgs e)
         {
             Globals.theApp.formLizenz.uEinstellungen = 4;
             Globals.theApp.SwitchToForm(Globals.theApp.formLizenz);

@@ -181,8 +181,8 @@ namespace TimeManager
 			new ClassKey(125,1000,98,40,"Einstellungen", "btFTP_Einstellungen",null,2,new Bitmap[2]),
 			new ClassKey(15,130,98,40,"E-Mail", "btEmail",null,2,new Bitmap[2]),
 			new ClassKey(125,130,98,40,"Einstellungen", "btEmail_Einstellungen",null,2,new Bitmap[2]),
-			new ClassKey(15,1000,98,40,"Datei", "btDetai",null,2,new Bitmap[2]),
-			new ClassKey(125,1000,98,40,"Einstellungen", "btDetai_Einstellungen",null,2,new Bitmap[2])
+			new ClassKey(15,1000,98,40,"Datei", "btDatei",null,2,new Bitmap[2]),
+			new ClassKey(125,1000,98,40,"Einstellungen", "btDatei_Einstellungen",null,2,new Bitmap[2])
 		};
 
 		private static ClassKey[] WeekList_keys =
@@ -248,7 +248,7 @@ namespace TimeManager
 
         public static ClassKeyboard keyb_due;
 
-		public static ClassKeyboard keyb_aufttrag;
+		public static ClassKeyboard keyb_auftrag;
 		public static ClassKeyboard keyb_arbeiter;
 		public static ClassKeyboard keyb_maschine;		
 		public static ClassKeyboard keyb_lohnart;		
@@ -275,7 +275,7 @@ namespace TimeManager
 			keyb_chars = new ClassKeyboard(0, 158, 240, 141, chars_keys, keyb_navigation);
 			keyb_due = new ClassKeyboard(0, 40, 13+227, 38+221, due_keys, keyb_navigation);
 
-			keyb_aufttrag = new ClassKeyboard(0, 158, 240, 141, book_keys, Globals.sAuftrag, Globals.uAuftrag, "tbZ01", 5, 100, keyb_navigation);
+			keyb_auftrag = new ClassKeyboard(0, 158, 240, 141, book_keys, Globals.sAuftrag, Globals.uAuftrag, "tbZ01", 5, 100, keyb_navigation);
 			keyb_arbeiter = new ClassKeyboard(0, 158, 240, 141, book_keys, Globals.sArbeiter, Globals.uArbeiter, "tbZ02", 5, 100, keyb_navigation);
 			keyb_maschine = new ClassKeyboard(0, 158, 240, 141, book_keys, Globals.sMaschine, Globals.uMaschine, "tbZ03", 5, 100, keyb_navigation);
 			keyb_lohnart = new ClassKeyboard(0, 158, 240, 141, book_keys, Globals.sLohnart, Globals.uLohnart, "tbZ04", 5, 100, keyb_navigation);
