@@ -1133,7 +1133,7 @@ namespace TimeManager
 	            }
 	            while (!bReady && i < timeoutWinSend_1);
 
-	            if (i < timeoutWinSend_1)
+	            if (bReady)
 	            {
 	                Globals.theApp.formProgress.SetLabelsText("ActiveSync", "Datenübertragung läuft");
 	                Globals.theApp.formProgress.updateProgressText();
@@ -1155,7 +1155,7 @@ namespace TimeManager
 	                }
 	                while (!bReady && i < (timeoutWinSend_1 + timeoutWinSend_2));
 
-	                if (i < (timeoutWinSend_1 + timeoutWinSend_2))
+	                if (bReady)
 	                {
 	                    Globals.theApp.DeleteAllFiles(Globals.WINSEND_DIRECTORY_NAME);
                         Globals.theApp.formProgress.ShowWindow_Extra(false);
@@ -1221,7 +1221,7 @@ namespace TimeManager
             }
 			while(!bReady && i < timeoutWinRec);
 
-			if(i < timeoutWinRec)
+			if(bReady)
 			{
 				bReady			= false;
 				do
@@ -1239,7 +1239,7 @@ namespace TimeManager
                 }
                 while (!bReady && i < (timeoutWinRec * 2));
 
-				if(i < (timeoutWinRec * 2))
+				if(bReady)
 				{
 					File.Delete("\\Import\\start.tmp");
 					File.Delete("\\Import\\end.tmp");

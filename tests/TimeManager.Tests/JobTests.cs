@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MimeKit;
 using Sense.Classes;
@@ -202,6 +204,13 @@ namespace TimeManager.Tests
 			app.dsManagment.Reset("DS_Typ = 2");
 			Assert.EndsWith(",\"" + new Guid(app.dsManagment.Load("GUID").strVal).ToString("D").ToUpper() + "\"", lines[2]);
 			Assert.Empty(Directory.GetFiles("/Export"));
+
+			// the desktop answers on the last poll before the 10 s wait runs out
+			Task<System.Diagnostics.Process> late = Task.Run(() => { Thread.Sleep(9500); return Desktop("send " + desk); });
+			Press(app.formMain, "btDU");
+			using (var desktop = late.Result)
+				Assert.True(desktop.WaitForExit(30000));
+			Assert.Equal("Daten gesendet.", app.Messages.Last());
 		}
 
 		[Fact]
