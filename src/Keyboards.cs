@@ -115,7 +115,7 @@ namespace TimeManager
 
 			new ClassKey(1,56,38+0,27+0,  "+", "+"),
 			new ClassKey(40,56,39+0,27+0,  "-", "-"),
-			new ClassKey(80,56,39+0,27+0, "[", "]"),
+			new ClassKey(80,56,39+0,27+0, "[", "["),
 			new ClassKey(120,56,39+0,27+0, "]", "]"),
 			new ClassKey(160,56,39+0,27+0, "{", "{"),
 			new ClassKey(200,56,38+0,27+0, "}", "}"),

@@ -83,8 +83,11 @@ namespace TimeManager.Tests
 			remark.Select(0, 0);
 			Press(f, "btDel");
 			Assert.Equal("B", remark.Text);
+			Press(f, "btShift");
 			Press(f, "btChars");
 			Assert.Contains(f.ActKeyboard.keys, k => k.Text == "@");
+			Press(f, "[");
+			Assert.Equal("[B", remark.Text);
 			Press(f, "btABC");
 			Assert.Contains(f.ActKeyboard.keys, k => k.Text == "ß");
 			TabControl tabs = Find<TabControl>(f, "tabControl1");
