@@ -12,10 +12,10 @@ namespace TimeManager
 		public static extern bool  SetLocalTime(ref SYSTEMTIME theDateTime); 
 
 		[DllImport("coredll.dll", SetLastError = true)] 
-		public static extern int waveOutGetVolume(int hwo , ref long theVolume); 
+		public static extern int waveOutGetVolume(int hwo , ref uint theVolume); 
 
 		[DllImport("coredll.dll", SetLastError = true)] 
-		public static extern int waveOutSetVolume(int hwo , long theVolume); 
+		public static extern int waveOutSetVolume(int hwo , uint theVolume); 
 
 		[DllImport("coredll.dll", SetLastError = true)] 
 		public static extern IntPtr CreateEvent (IntPtr lpEventAttributes,  bool bManualReset,  bool bInitialState,  string lpName);

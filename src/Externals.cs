@@ -12,7 +12,7 @@ namespace TimeManager
 		public static extern bool SystemParametersInfo(int uiAction, int uiParam, ref NONCLIENTMETRICS pvParam, int fWinIni);
 
 		[DllImport("coredll.dll", SetLastError = true)]
-		public static extern bool MessageBeep(long uType);
+		public static extern bool MessageBeep(uint uType);
 
 		[DllImport("coredll.dll", SetLastError = true)]
 		public static extern bool MoveWindow(IntPtr hWnd, int X, int Y, int nWidth, int nHeight, int bRepaint);

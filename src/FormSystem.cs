@@ -307,7 +307,7 @@ namespace TimeManager
 			dtPTime.Value = theDate;
 
 
-			long theVolume=0;
+			uint theVolume=0;
 			CoredllLib.waveOutGetVolume(0, ref theVolume);
 			switch (theVolume)
 			{
@@ -372,7 +372,7 @@ namespace TimeManager
 		private void tbLautstarke_ValueChanged(object sender, System.EventArgs e)
 		{
 
-			long v=tbLautstarke.Value;
+			uint v=(uint)tbLautstarke.Value;
 			switch (tbLautstarke.Value)
 			{
 				case 1:

@@ -19,8 +19,8 @@ typedef struct
     int16_t wMilliseconds;
 } SYSTEMTIME;
 
-/* C# long is 64 bit */
-static int64_t volume = 0;
+/* DWORD, C# uint */
+static uint32_t volume = 0;
 static int event_handle;
 
 static void say(const char *fmt, ...)
@@ -42,19 +42,19 @@ int SetLocalTime(const SYSTEMTIME *t)
     return 1;
 }
 
-/* int waveOutGetVolume(int hwo, ref long theVolume) */
-int waveOutGetVolume(int hwo, int64_t *theVolume)
+/* int waveOutGetVolume(int hwo, ref uint theVolume) */
+int waveOutGetVolume(int hwo, uint32_t *theVolume)
 {
     *theVolume = volume;
-    say("waveOutGetVolume %lld", (long long)volume);
+    say("waveOutGetVolume %u", volume);
     return 0; /* MMSYSERR_NOERROR */
 }
 
-/* int waveOutSetVolume(int hwo, long theVolume) */
-int waveOutSetVolume(int hwo, int64_t theVolume)
+/* int waveOutSetVolume(int hwo, uint theVolume) */
+int waveOutSetVolume(int hwo, uint32_t theVolume)
 {
     volume = theVolume;
-    say("waveOutSetVolume %lld", (long long)theVolume);
+    say("waveOutSetVolume %u", theVolume);
     return 0;
 }
 
@@ -79,10 +79,10 @@ int CloseHandle(void *hObject)
     return 1;
 }
 
-/* MessageBeep(long type) */
-int MessageBeep(int64_t type)
+/* MessageBeep(uint type) */
+int MessageBeep(uint32_t type)
 {
-    say("MessageBeep 0x%llx", (long long)type);
+    say("MessageBeep 0x%x", type);
     return 1;
 }
 
