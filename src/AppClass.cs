@@ -323,11 +323,11 @@ namespace TimeManager
             RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
             try 
             {  
-                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\OPTIONEN");            
-                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\Lizenz100");            
-                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\FTP");            
-                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\EMAIL");            
-                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\DATEI");
+                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\OPTIONEN").Close();            
+                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\Lizenz100").Close();            
+                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\FTP").Close();            
+                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\EMAIL").Close();            
+                key.CreateSubKey(@"\Software\SENSE\Zeiterfassung\DATEI").Close();
             }
             catch
             {

@@ -128,7 +128,8 @@ namespace TimeManager
                     cbKonto.Items.Add(emailAccount.Name);
                 }
             }
-            cbKonto.SelectedItem = 0;
+            sessionPocket.Dispose();
+            cbKonto.SelectedIndex = 0;
             tbDateiPath.SetProperties(Dataset.Field("DATEI_PATH"), 8u, Keyboards.keyb_alpha, lbDateiPath, null);
 
             lbServer.Text = "Server:";

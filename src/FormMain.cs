@@ -437,6 +437,7 @@ namespace TimeManager
 
                 message.Send(emailAccount);
             }
+            session.Dispose();
         }
 
         private Boolean StammdatenReceiveByEmail()

@@ -10,7 +10,7 @@ using Stubs;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
 {
-    public class OutlookSession
+    public class OutlookSession : IDisposable
     {
         public ReadOnlyCollection<EmailAccount> EmailAccounts
         {
@@ -23,6 +23,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
                 }
                 return accounts.AsReadOnly();
             }
+        }
+
+        // the mail store holds no open handles
+        public void Dispose()
+        {
         }
     }
 
