@@ -173,7 +173,6 @@ namespace TimeManager
                     int index = listBox1.SelectedIndex;
                     listID.RemoveAt(index);
                     listBox1.Items.RemoveAt(index);
-                    uSelectedWeek = (listBox1.SelectedIndex != -1) ? listID[listBox1.SelectedIndex].uWeek : -1;
                     if (listBox1.Items.Count > 0)
                     {
                         if (index <= (listBox1.Items.Count - 1))
@@ -185,6 +184,7 @@ namespace TimeManager
                             listBox1.SelectedIndex = listBox1.Items.Count - 1;
                         }
                     }
+                    uSelectedWeek = (listBox1.SelectedIndex != -1) ? listID[listBox1.SelectedIndex].uWeek : -1;
                 }
             }
             else
