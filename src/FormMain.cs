@@ -257,76 +257,81 @@ namespace TimeManager
             FileStream fsEXPDatei = new FileStream(sPathandFilename, FileMode.CreateNew, FileAccess.Write, FileShare.None);
             StreamWriter srEXPDatei = new StreamWriter(fsEXPDatei, Globals.codePage1252);
 
-            if (Globals.g_iDueMode == 3)
+            try
             {
-                Globals.theApp.formProgress.SetLabelsText("E-Mail", "Datenübertragung wird");
-            }
-            else
-            {
-                Globals.theApp.formProgress.SetLabelsText("ActiveSync", "Datenübertragung wird");
-            }
-
-            Globals.theApp.formProgress.ShowWindow_Extra(true);
-
-            if (Globals.g_iDueMode != 3)
-            {
-                srEXPDatei.WriteLine("RE0Export.dat");
-            }
-
-            srEXPDatei.WriteLine("\"00\",\"WFP-32 V2.0\"");
-
-            Globals.theApp.dsManagment.Reset(string.Format("DS_Typ = 2 and Week = {0}", listID[listBox1.SelectedIndex].uWeek));
-            Globals.theApp.dsManagment.MoveFirst();
-
-            while (Globals.theApp.dsManagment.Eof == false)
-            {
-                if ((Globals.theApp.dsManagment.Load("DS_Typ").lVal == 2) &&
-                    (Globals.theApp.dsManagment.Load("DS_Typ").lVal.HasValue))
+                if (Globals.g_iDueMode == 3)
                 {
-                    if (Globals.theApp.dsManagment.Load("Week").lVal == listID[listBox1.SelectedIndex].uWeek &&
-                        Globals.theApp.dsManagment.Load("Week").lVal.HasValue)
-                    {
-                        // ProgressBar-Text updaten
-                        Globals.theApp.formProgress.updateProgressText();
-						
-                        string sExportText;
-                        string sTempFieldText = String.Format("{0:F2}", (double)Globals.theApp.dsManagment.Load("Stunden").lVal / 100.0);
-                        sTempFieldText = sTempFieldText.Replace(",", ".");
-                        sExportText = "\"2p\",\"{0}\",{1},{2},{3},\"{4}\",\"{5}\",\"{6}\",{7},{8},{9,2:00},{10,5:00000},{11},{12},\"{13}\",\"\",\"\",\"\",\"\",\"\",,{14},{15},\"{16}\",\"\",\"{17}\"";
-
-                        string sAusgabeText = String.Format(sExportText,
-                                                            Globals.theApp.dsManagment.Load("Datum").strVal,
-                                                            Globals.theApp.dsManagment.Load("Kostentrager").strVal,
-                                                            Globals.theApp.dsManagment.Load("Tatigkeiten").strVal,
-                                                            Globals.theApp.dsManagment.Load("Kostenart").strVal,
-                                                            Globals.theApp.dsManagment.Load("Arbeiter").strVal,
-                                                            Globals.theApp.dsManagment.Load("Maschine").strVal,
-                                                            Globals.theApp.dsManagment.Load("Bezogen_auf").strVal,
-                                                            Globals.theApp.dsManagment.Load("Lohnart").strVal,
-                                                            sTempFieldText,
-                                                            Globals.theApp.dsManagment.Load("Projekt").strVal,
-                                                            Globals.theApp.dsManagment.Load("Auftrag").strVal,
-                                                            Globals.theApp.dsManagment.Load("Verfahren").strVal,
-                                                            Globals.theApp.dsManagment.Load("Betriebsnummer").strVal,
-                                                            Globals.theApp.dsManagment.Load("Waldort").strVal,
-                                                            Globals.theApp.dsManagment.Load("Flache").lVal,
-                                                            Globals.theApp.dsManagment.Load("Menge").lVal,
-                                                            Globals.theApp.dsManagment.Load("Bemerkung").strVal,
-                                                            new Guid(Globals.theApp.dsManagment.Load("GUID").strVal).ToString("D").ToUpper()
-                                                            );
-
-                        srEXPDatei.WriteLine(sAusgabeText);
-					}
+                    Globals.theApp.formProgress.SetLabelsText("E-Mail", "Datenübertragung wird");
                 }
-                Globals.theApp.dsManagment.MoveNext();
+                else
+                {
+                    Globals.theApp.formProgress.SetLabelsText("ActiveSync", "Datenübertragung wird");
+                }
+
+                Globals.theApp.formProgress.ShowWindow_Extra(true);
+
+                if (Globals.g_iDueMode != 3)
+                {
+                    srEXPDatei.WriteLine("RE0Export.dat");
+                }
+
+                srEXPDatei.WriteLine("\"00\",\"WFP-32 V2.0\"");
+
+                Globals.theApp.dsManagment.Reset(string.Format("DS_Typ = 2 and Week = {0}", listID[listBox1.SelectedIndex].uWeek));
+                Globals.theApp.dsManagment.MoveFirst();
+
+                while (Globals.theApp.dsManagment.Eof == false)
+                {
+                    if ((Globals.theApp.dsManagment.Load("DS_Typ").lVal == 2) &&
+                        (Globals.theApp.dsManagment.Load("DS_Typ").lVal.HasValue))
+                    {
+                        if (Globals.theApp.dsManagment.Load("Week").lVal == listID[listBox1.SelectedIndex].uWeek &&
+                            Globals.theApp.dsManagment.Load("Week").lVal.HasValue)
+                        {
+                            // ProgressBar-Text updaten
+                            Globals.theApp.formProgress.updateProgressText();
+						
+                            string sExportText;
+                            string sTempFieldText = String.Format("{0:F2}", (double)Globals.theApp.dsManagment.Load("Stunden").lVal / 100.0);
+                            sTempFieldText = sTempFieldText.Replace(",", ".");
+                            sExportText = "\"2p\",\"{0}\",{1},{2},{3},\"{4}\",\"{5}\",\"{6}\",{7},{8},{9,2:00},{10,5:00000},{11},{12},\"{13}\",\"\",\"\",\"\",\"\",\"\",,{14},{15},\"{16}\",\"\",\"{17}\"";
+
+                            string sAusgabeText = String.Format(sExportText,
+                                                                Globals.theApp.dsManagment.Load("Datum").strVal,
+                                                                Globals.theApp.dsManagment.Load("Kostentrager").strVal,
+                                                                Globals.theApp.dsManagment.Load("Tatigkeiten").strVal,
+                                                                Globals.theApp.dsManagment.Load("Kostenart").strVal,
+                                                                Globals.theApp.dsManagment.Load("Arbeiter").strVal,
+                                                                Globals.theApp.dsManagment.Load("Maschine").strVal,
+                                                                Globals.theApp.dsManagment.Load("Bezogen_auf").strVal,
+                                                                Globals.theApp.dsManagment.Load("Lohnart").strVal,
+                                                                sTempFieldText,
+                                                                Globals.theApp.dsManagment.Load("Projekt").strVal,
+                                                                Globals.theApp.dsManagment.Load("Auftrag").strVal,
+                                                                Globals.theApp.dsManagment.Load("Verfahren").strVal,
+                                                                Globals.theApp.dsManagment.Load("Betriebsnummer").strVal,
+                                                                Globals.theApp.dsManagment.Load("Waldort").strVal,
+                                                                Globals.theApp.dsManagment.Load("Flache").lVal,
+                                                                Globals.theApp.dsManagment.Load("Menge").lVal,
+                                                                Globals.theApp.dsManagment.Load("Bemerkung").strVal,
+                                                                new Guid(Globals.theApp.dsManagment.Load("GUID").strVal).ToString("D").ToUpper()
+                                                                );
+
+                            srEXPDatei.WriteLine(sAusgabeText);
+						}
+                    }
+                    Globals.theApp.dsManagment.MoveNext();
+                }
             }
-                
-            Globals.theApp.dsManagment.Reset("DS_Typ = 1");
+            finally
+            {
+                Globals.theApp.dsManagment.Reset("DS_Typ = 1");
 
-            Globals.theApp.formProgress.ShowWindow_Extra(false);
+                Globals.theApp.formProgress.ShowWindow_Extra(false);
 
-            srEXPDatei.Flush();
-            srEXPDatei.Close();
+                srEXPDatei.Flush();
+                srEXPDatei.Close();
+            }
 
             return true;
         }
