@@ -496,6 +496,7 @@ namespace TimeManager
                                 }
                                 catch (Exception)
                                 {
+                                    sResult = "Fehler beim Programmupdate! Bitte überprüfen Sie die Synchronisierungsoptionen E-Mail.";
                                 }
                             }
                         }
