@@ -125,24 +125,21 @@ namespace TimeManager
 			if(Globals.theApp.dsManagment.RecordCount > 0)
 			{
 				// prüfen, ob Week schon vorhanden
-				if(Globals.ID_File == -1)
+				Globals.theApp.dsManagment.MoveFirst();
+				while(Globals.theApp.dsManagment.Eof == false)
 				{
-					Globals.theApp.dsManagment.MoveFirst();
-					while(Globals.theApp.dsManagment.Eof == false)
+					if(Globals.theApp.dsManagment.Load("Week").lVal.Value == long.Parse(tbWeek.Text) && Globals.ID_File != Globals.theApp.dsManagment.Identity)
 					{
-						if(Globals.theApp.dsManagment.Load("Week").lVal.Value == long.Parse(tbWeek.Text))
-						{
-							sMsg = string.Format(Globals.theApp.GetString("WeekAlreadyExists"), tbWeek.Text);
-							Globals.theApp.ShowMessageOk(sMsg);
-							tbMonth.Focus();
-							return;
-						}
-						else
-							Globals.theApp.dsManagment.MoveNext();
+						sMsg = string.Format(Globals.theApp.GetString("WeekAlreadyExists"), tbWeek.Text);
+						Globals.theApp.ShowMessageOk(sMsg);
+						tbMonth.Focus();
+						return;
 					}
-		
+					else
+						Globals.theApp.dsManagment.MoveNext();
 				}
-				else
+		
+				if(Globals.ID_File != -1)
 				{
 					Globals.theApp.dsManagment.MoveFirst();
 					while(Globals.theApp.dsManagment.Eof == false)
