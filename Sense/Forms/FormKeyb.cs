@@ -159,6 +159,7 @@ namespace Sense.Forms
 						text = key.Name;
 					}
 					g.DrawString(text, keyFont, selected ? Brushes.White : Brushes.Black, r, format);
+					format.Dispose();
 					g.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width - 1, r.Height - 1);
 				}
 			}
